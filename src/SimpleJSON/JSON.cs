@@ -1,0 +1,13 @@
+#pragma warning disable 0693
+namespace SimpleJSON {
+    public static class JSON
+    {
+        /// <summary>
+        /// Static entry point; parsing is delegated entirely to JSONNode.Parse.
+        /// </summary>
+        public static JSONNode Parse (string aJSON)
+        {
+            return JSONNode.Parse(aJSON);
+        }
+    }
+}
