@@ -118,7 +118,8 @@ namespace SimpleJSON
         {
             int pos = 0;
             JSONNode node = ParseValue(aJSON, ref pos);
-            if (Peek(aJSON, ref pos) != '\0')
+            Peek(aJSON, ref pos);
+            if (pos != aJSON.Length)
                 throw Malformed(pos);
             return node;
         }

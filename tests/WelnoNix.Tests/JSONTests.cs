@@ -48,7 +48,7 @@ namespace WelnoNix.Tests
         [Fact]
         public void Parse_throws_on_malformed_text()
         {
-            foreach (string text in new[] { "", "{", "{\"a\" 1}", "{a:1}", "[1,]", "[1 2]", "01", "-", "1.", "tru", "\"abc", "\"\\x\"", "\"\\u12\"", "{} x" })
+            foreach (string text in new[] { "", "{", "{\"a\" 1}", "{a:1}", "[1,]", "[1 2]", "01", "-", "1.", "tru", "\"abc", "\"\\x\"", "\"\\u12\"", "{} x", "[1]\0" })
                 Assert.Throws<FormatException>(() => JSON.Parse(text));
         }
 
