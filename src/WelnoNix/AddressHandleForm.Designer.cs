@@ -253,8 +253,8 @@ namespace WelnoNix
 
         #endregion
         // Event handling delegate
-        public delegate void AddressHandleForm_evecnt_handler(String method);
-        public event AddressHandleForm_evecnt_handler method_handler;
+        public delegate void AddressHandleForm_event_handler(String method);
+        public event AddressHandleForm_event_handler method_handler;
 
         private System.Windows.Forms.TextBox wAddressTextBox;
         private System.Windows.Forms.GroupBox groupBox1;

@@ -16,8 +16,8 @@ namespace WelnoNix
             set;
         }
 
-        public delegate void MemPoolForm_evecnt_handler(string method);
-        public event MemPoolForm_evecnt_handler method_handler;
+        public delegate void MemPoolForm_event_handler(string method);
+        public event MemPoolForm_event_handler method_handler;
 
         public string mTxsString;
         public MemPoolForm(string mempoolinfo)
