@@ -106,11 +106,6 @@ namespace SimpleJSON
             return (int)double.Parse(d.Value, CultureInfo.InvariantCulture);
         }
 
-        public static implicit operator JSONNode(KeyValuePair<string, JSONNode> aKeyValue)
-        {
-            return aKeyValue.Value;
-        }
-
         /// <summary>
         /// Reads one JSON value filling the whole text; throws FormatException on malformed text.
         /// </summary>

@@ -30,14 +30,13 @@ namespace WelnoNix
 
                 foreach (KeyValuePair<string, SimpleJSON.JSONNode> kv in root)
                 {
-                    var objects = (SimpleJSON.JSONObject)(SimpleJSON.JSONNode)kv;
+                    var objects = (SimpleJSON.JSONObject)kv.Value;
 
-                    ListViewItem item = new ListViewItem(objects.AsObject["txid"].ToString().Replace("\"", ""));
+                    ListViewItem item = new ListViewItem(objects["txid"].ToString().Replace("\"", ""));
 
                     var time = DateTimeOffset.FromUnixTimeSeconds((int)objects["time"]).UtcDateTime;
-                    var time1 = time.ToString();
 
-                    item.SubItems.Add(time1);
+                    item.SubItems.Add(time.ToString());
                     item.SubItems.Add(objects["confirmations"].ToString());
                     this.ListTxListView.Items.Add(item);
                 }

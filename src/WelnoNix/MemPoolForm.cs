@@ -42,7 +42,7 @@ namespace WelnoNix
                 MempoolListView.BeginUpdate();
                 foreach (KeyValuePair<string,JSONNode> kv in (JSONObject) mtxslist )
                 {
-                    lv_item = new ListViewItem(kv.Key.ToString());
+                    lv_item = new ListViewItem(kv.Key);
                     lv_item.SubItems.Add(kv.Value["size"].ToString());
                     lv_item.SubItems.Add(kv.Value["fee"].ToString());
                     // Time is Unix seconds, shown in UTC rather than local time.

@@ -20,7 +20,7 @@ namespace WelnoNix
         {
             InitializeComponent();
             // Start from an empty object so later Add calls work when the file is missing.
-            jnode = JSON.Parse(string.Format("{{}}"));
+            jnode = JSON.Parse("{}");
             this.configFilename = filename;
             loadConfigFile();
         }
@@ -35,7 +35,7 @@ namespace WelnoNix
                     {
                         // Only the first line is read; the OK handler writes the whole config on
                         // one line.
-                        jnode = JSON.Parse(sr.ReadLine().ToString());
+                        jnode = JSON.Parse(sr.ReadLine());
                     }
                     catch
                     {
@@ -44,8 +44,8 @@ namespace WelnoNix
                     }
                 }
             }
-            UsernameTextBox.Text=(string)jnode.AsObject["rpcuser"];
-            PasswordTextBox.Text = (string)jnode.AsObject["rpcpassword"];
+            UsernameTextBox.Text = jnode.AsObject["rpcuser"];
+            PasswordTextBox.Text = jnode.AsObject["rpcpassword"];
         }
 
         private void RpcConfigOKButton_Click(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace WelnoNix.Tests
                 JSONNode node = JSON.Parse(" [ \"\\u00e9\\/\\t\" , -1.5e3, 2.5E-1, 1e15, 0, true, null ] ");
                 List<string> values = new List<string>();
                 foreach (KeyValuePair<string, JSONNode> kv in node)
-                    values.Add((JSONNode)kv);
+                    values.Add(kv.Value);
 
                 Assert.Equal(new[] { "\u00e9/\t", "-1500", "0.25", "1000000000000000", "0", "true", "null" }, values);
                 Assert.Equal("[\"\u00e9/\\t\",-1500,0.25,1000000000000000,0,true,null]", node.ToString());
